@@ -1,0 +1,35 @@
+using System.Threading;
+using LEGO.App.DRIP;
+using LEGO.App.DRIP.Interface;
+using LEGO.App.Launcher.Interface;
+using LEGO.App.Launcher.Model;
+using LEGO.App.Launcher.Rule.Interface;
+using LEGO.App.Launcher.Rule.Model;
+using IController = LEGO.App.Launcher.Rule.Interface.IController;
+using Application = System.Windows.Application;
+using ArgumentParser = LEGO.App.Launcher.Model.ArgumentParser;
+using LEGO.App.Launcher.View;
+using LEGO.App.Launcher.Service;
+using Log = LEGO.App.Launcher.Service.Log;
+using LEGO.App.NetMon;
+using LEGO.App.NetMon.Interface;
+using LEGO.BCL;
+using StringResources = LEGO.App.Launcher.Properties.Strings;
+
+namespace LEGO.App.Launcher
+{
+    public class App : Application
+    {
+        private const string ControllerAppKey = "Controller";
+        private const string ViewAppKey = "View";
+        private const string CreatorAppKey = "Creator";
+
+        private string _languageFile;
+        private StartInfo _info;
+        private Mutex _mutex;
+        private IMessageBoxWindow _messageBox;
+        private ILoadingWindow _loadingWindow;
+        private IController _ctr;
+        private IViewController _viewCtr;
+    }
+}

@@ -1,0 +1,9 @@
+namespace LEGO.App.Launcher.Interface
+{
+  public enum MsgResult
+  {
+    Ok,
+    Yes,
+    No
+  }
+}

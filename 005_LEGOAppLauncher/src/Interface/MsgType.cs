@@ -1,0 +1,7 @@
+namespace LEGO.App.Launcher.Interface
+{
+  public enum MsgType
+  {
+    Confirm, Alert
+  }
+}
