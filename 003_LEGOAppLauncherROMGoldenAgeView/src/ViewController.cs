@@ -1,5 +1,4 @@
 using LEGO.App.Launcher.Rule.Interface;
-using LEGO.App.Launcher.Rule.LanguageTable;
 using LEGO.App.Launcher.Rule.Model;
 using System;
 using System.Collections.Generic;

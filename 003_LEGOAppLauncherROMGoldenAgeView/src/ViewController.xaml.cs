@@ -1,5 +1,4 @@
 using LEGO.App.Launcher.Rule.Interface;
-using LEGO.App.Launcher.Rule.Util;
 using LEGO.BCL;
 using System.Collections.Generic;
 using System.Windows;

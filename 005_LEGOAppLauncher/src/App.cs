@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using LEGO.App.DRIP;
 using LEGO.App.DRIP.Interface;
@@ -31,5 +32,14 @@ namespace LEGO.App.Launcher
         private ILoadingWindow _loadingWindow;
         private IController _ctr;
         private IViewController _viewCtr;
+
+        /// <summary>
+        /// The program's entry point: a WPF program without App.xaml gets none generated.
+        /// </summary>
+        [STAThread]
+        public static void Main()
+        {
+            new App().Run();
+        }
     }
 }

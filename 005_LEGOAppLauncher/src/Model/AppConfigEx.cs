@@ -9,7 +9,17 @@ namespace LEGO.App.Launcher.Model
     [SuppressMessage("ReSharper", "InconsistentNaming")]
     public abstract class AppConfigEx : IDisposable
     {
+        private const string ConfigFileKey = "APP_CONFIG_FILE";
+
         public abstract void Dispose();
+
+        /// <summary>
+        /// AppDomain의 config 파일을 path로 바꿉니다. Dispose하면 이전 파일로 되돌립니다.
+        /// </summary>
+        public static AppConfigEx Change(string path)
+        {
+            return new ChangeAppConfig(path);
+        }
 
         #region ChangeForRestart
 
@@ -17,6 +27,21 @@ namespace LEGO.App.Launcher.Model
         {
             readonly string _oldConfig;
             private bool _disposedValue;
+
+            public ChangeAppConfig(string path)
+            {
+                _oldConfig = AppDomain.CurrentDomain.GetData(ConfigFileKey)?.ToString();
+                AppDomain.CurrentDomain.SetData(ConfigFileKey, path);
+            }
+
+            public override void Dispose()
+            {
+                if (!_disposedValue)
+                {
+                    AppDomain.CurrentDomain.SetData(ConfigFileKey, _oldConfig);
+                    _disposedValue = true;
+                }
+            }
         }
 
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using LEGO.App.Launcher.Rule.Model;
 using LEGO.BCL;
 using LEGO.Service.Deploy;
@@ -15,5 +16,24 @@ namespace LEGO.App.Launcher.Service
     private readonly String _oldMe = "ROMGoldenAge_Launcher";
     private DeployEntity _myEntity;
     private readonly StartInfo _startInfo;
+
+    /// <summary>
+    /// Looks the launcher's own entry up in the deploy lists, under its current name and then its
+    /// older one, and reports whether it was found, with the name it was found under.
+    /// </summary>
+    public void Start(Action<bool, string> onFinished)
+    {
+      lock (_lockObject)
+      {
+        _myEntity = FindEntity(_me) ?? FindEntity(_oldMe);
+      }
+
+      onFinished(_myEntity != null, _myEntity?.Name);
+    }
+
+    private DeployEntity FindEntity(string name)
+    {
+      return _deployList.SelectMany(list => list.Entities).FirstOrDefault(entity => entity.Name == name);
+    }
   }
 }

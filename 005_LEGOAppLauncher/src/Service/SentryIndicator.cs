@@ -1,8 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using SharpRaven;
-using SharpRaven.Data;
-using SharpRaven.Utilities;
 using LEGO.App.Launcher.Rule.Interface;
 using LEGO.App.Launcher.Rule.Model;
 using LEGO.BCL;

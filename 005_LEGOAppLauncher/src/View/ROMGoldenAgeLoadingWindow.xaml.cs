@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Media.Imaging;
 using LEGO.App.Launcher.Interface;
 using static System.Console;
 
@@ -9,5 +10,22 @@ namespace LEGO.App.Launcher.View
 {
   public partial class ROMGoldenAgeLoadingWindow : ILoadingWindow
   {
+    public ROMGoldenAgeLoadingWindow()
+    {
+      InitializeComponent();
+    }
+
+    public void ShowWindow(string imageUrl, string message)
+    {
+      BG.Source = new BitmapImage(new Uri(imageUrl, UriKind.RelativeOrAbsolute));
+      LoadingText.Text = message;
+      Show();
+    }
+
+    public void HideWindow(Action onHide)
+    {
+      Hide();
+      onHide();
+    }
   }
 }

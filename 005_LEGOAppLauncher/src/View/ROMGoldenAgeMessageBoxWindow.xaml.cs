@@ -18,6 +18,42 @@ namespace LEGO.App.Launcher.View
     [DllImport("User32.dll")]
     public static extern Boolean MessageBeep(BeepType beepType);
 
+    public ROMGoldenAgeMessageBoxWindow()
+    {
+      InitializeComponent();
+      OkButton.Click += (sender, e) => CloseWith(OnClickOk);
+      OkButtonCenter.Click += (sender, e) => CloseWith(OnClickOk);
+      CancelButton.Click += (sender, e) => CloseWith(OnClickCancel);
+      ExitButton.Click += (sender, e) => CloseWith(OnClickExit);
+    }
+
+    public void SetMessageBoxWindow(string message, MsgType type = MsgType.Alert, bool faq = false)
+    {
+      _message = message;
+      Message.Text = _message;
+      _type = type;
+      // 확인 창은 확인, 취소 두 버튼을, 알림 창은 가운데 확인 버튼 하나를 보입니다.
+      Visibility confirm = type == MsgType.Confirm ? Visibility.Visible : Visibility.Collapsed;
+      OkButton.Visibility = confirm;
+      CancelButton.Visibility = confirm;
+      OkButtonCenter.Visibility = type == MsgType.Alert ? Visibility.Visible : Visibility.Collapsed;
+    }
+
+    public void Show(Action onClose, Action onYes, Action onNo)
+    {
+      OnClickExit = onClose;
+      OnClickOk = onYes;
+      OnClickCancel = onNo;
+      MessageBeep(_type == MsgType.Confirm ? BeepType.Question : BeepType.Exclamation);
+      ShowDialog();
+    }
+
+    private void CloseWith(Action onClick)
+    {
+      onClick();
+      Close();
+    }
+
     public enum BeepType : uint
     {
       SimpleBeep = 0xFFFFFFFF, //--> 단순 스피커 BEEP

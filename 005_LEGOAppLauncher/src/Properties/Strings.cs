@@ -1,0 +1,6 @@
+namespace LEGO.App.Launcher.Properties
+{
+  public class Strings
+  {
+  }
+}

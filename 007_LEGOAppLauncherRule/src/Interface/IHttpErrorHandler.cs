@@ -1,0 +1,6 @@
+namespace LEGO.App.Launcher.Rule.Interface
+{
+    public interface IHttpErrorHandler
+    {
+    }
+}

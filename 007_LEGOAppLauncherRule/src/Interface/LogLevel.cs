@@ -1,0 +1,7 @@
+namespace LEGO.App.Launcher.Rule.Interface
+{
+    public enum LogLevel
+    {
+        Multiple
+    }
+}

@@ -1,0 +1,6 @@
+namespace LEGO.App.Launcher.Rule.Model
+{
+    public class StartInfo
+    {
+    }
+}

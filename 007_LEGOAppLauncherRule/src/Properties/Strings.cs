@@ -1,0 +1,6 @@
+namespace LEGO.App.Launcher.Rule.Properties
+{
+    public class Strings
+    {
+    }
+}
