@@ -45,14 +45,16 @@ namespace LEGO.App.DRIP.Interface
                 Type t = Assembly.GetExecutingAssembly().GetTypes().FirstOrDefault(x => x.Name == param.implementClass);
                 if (t != null)
                 {
-                    // A type that does not implement IImplement becomes null here and is reported
-                    // as an invalid parameter.
-                    _implement = Activator.CreateInstance(t) as IImplement;
+                    // A type that does not implement IImplement is reported as an invalid
+                    // parameter, and the previous implementation stays in place.
+                    IImplement implement = Activator.CreateInstance(t) as IImplement;
 
-                    if (_implement == null)
+                    if (implement == null)
                     {
                         return Model.Error.DRIP_ERROR_INVALID_PARAM;
                     }
+
+                    _implement = implement;
                 }
                 else
                 {
