@@ -13,6 +13,10 @@ namespace LEGO.App.Launcher.ROMGoldenAge.View
         public OptionWindow()
         {
             InitializeComponent();
+
+            SaveButton.Click += (sender, e) => OnClickSave();
+            CancelButton.Click += (sender, e) => OnClickCancel();
+            ExitButton.Click += (sender, e) => OnClickExit();
         }
     }
 }

@@ -13,6 +13,11 @@ namespace LEGO.App.Launcher.ROMGoldenAge.View
 
             // Must be created before any window registers for language changes.
             _languageChangedListeners = new List<ILanguageChangedListener>();
+
+            // The first window created becomes the application's MainWindow.
+            _mainWnd = new MainWindow();
+            _optionWindow = new OptionWindow();
+            _messageBox = new MessageBox();
         }
 
         /// <summary>

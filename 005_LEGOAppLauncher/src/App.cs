@@ -41,5 +41,20 @@ namespace LEGO.App.Launcher
         {
             new App().Run();
         }
+
+        /// <summary>
+        /// Creates the view controller, whose main window is the first window created and so the
+        /// application's MainWindow, and the controller, then shows the main window. Closing it
+        /// ends the program.
+        /// </summary>
+        protected override void OnStartup(System.Windows.StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            ShutdownMode = System.Windows.ShutdownMode.OnMainWindowClose;
+            _viewCtr = new ROMGoldenAge.View.ViewController();
+            _ctr = new Controller.Controller();
+            MainWindow.Show();
+        }
     }
 }
