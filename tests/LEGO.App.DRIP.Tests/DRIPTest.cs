@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using DRIPLogApi;
@@ -75,14 +74,6 @@ namespace LEGO.App.DRIP.Tests
             };
         }
 
-        private static string Sha256(string text)
-        {
-            using (var sha = SHA256.Create())
-            {
-                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("x2")));
-            }
-        }
-
         [Theory]
         [InlineData("Nope")]
         [InlineData("DRIPInitializeParam")]
@@ -113,10 +104,10 @@ namespace LEGO.App.DRIP.Tests
             _drip.ExitApplication();
 
             var report = _api.Reports.Single();
-            Assert.Equal(new object[] { "topic", "mode", "service", "product", Sha256("member") },
+            Assert.Equal(new object[] { "topic", "mode", "service", "product", Hash.ComputeSHA256Hash("member", true) },
                 new[] { "topic", "mode", "service_code", "product_code", "mid" }.Select(k => (string)report[k]));
             var data = report["data"];
-            Assert.Equal(new object[] { Sha256("192.168.10.20"), "start", "ok", "started", "sequence", "1" },
+            Assert.Equal(new object[] { Hash.ComputeSHA256Hash("192.168.10.20", true), "start", "ok", "started", "sequence", "1" },
                 new[] { "ip", "action_code", "action_result", "description", "sequence_key", "is_pcroom" }.Select(k => (string)data[k]));
             var addParams = data["add_params"];
             Assert.Equal(new object[] { "1.2.3", "1", "normal", "provider", "ko-KR", "192.168", "http://127.0.0.1/log.txt" },
