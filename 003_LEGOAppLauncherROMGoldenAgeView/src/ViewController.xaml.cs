@@ -21,8 +21,7 @@ namespace LEGO.App.Launcher.ROMGoldenAge.View
         }
 
         /// <summary>
-        /// Forwards the checked state straight to the main window callback, which throws if it was
-        /// never assigned.
+        /// Forwards the checked state straight to the main window callback, which sets its check box.
         /// </summary>
         public void SetLaunchImmediately(bool isChecked)
         {
