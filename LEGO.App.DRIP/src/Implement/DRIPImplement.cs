@@ -35,7 +35,7 @@ namespace LEGO.App.DRIP.Implement
                 // Seeds the chain with an already-finished Task<Task>, so the first Send has
                 // something to continue from.
                 _sendTask = Task.Factory.StartNew(() => Task.Factory.StartNew(() => { return; }));
-                return 0;
+                return DRIP.Model.Error.DRIP_SUCCESS;
             }
             catch (Exception e)
             {
@@ -161,7 +161,7 @@ namespace LEGO.App.DRIP.Implement
                     }
                 });
 
-                return 0;
+                return DRIP.Model.Error.DRIP_SUCCESS;
             }
             catch (Exception e)
             {

@@ -11,17 +11,17 @@ namespace LEGO.App.DRIP.Implement
     {
         public uint Initialize(DRIPInitializeParam param)
         {
-            return 0;
+            return DRIP.Model.Error.DRIP_SUCCESS;
         }
 
         public uint Send(string actionCode, string actionResult, string actionDescription, bool isError)
         {
-            return 0;
+            return DRIP.Model.Error.DRIP_SUCCESS;
         }
 
         public uint Send(string actionCode, string actionResult, string actionDescription, bool isError, JObject addParams)
         {
-            return 0;
+            return DRIP.Model.Error.DRIP_SUCCESS;
         }
 
         /// <summary>
